@@ -11,6 +11,28 @@ namespace gallaRel.DAT
     public class gallaRel01
     {
         /// <summary>
+        /// 取出下一個   核定號碼
+        /// </summary>
+        /// <param name="tmpDefault_Year">年度</param>
+        /// <param name="tmpConnectionTxt">連線字串</param>
+        /// <returns>下個核定號碼 </returns>
+        public int getSystemNo(int tmpDefault_Year, string tmpConnectionTxt)
+        {
+            //--取得最大核定號碼
+            string strSQL = @"
+SELECT  ISNULL(MAX(cysalinApplyNo) , 0) + 1      as  cysalinApplyNo  FROM cysalinPay 
+WHERE cysalinYear =@cysalinYear";
+
+            SqlParameter[] paras =
+           {
+                new SqlParameter("@cysalinYear",tmpDefault_Year)
+            };
+            DataTable tmpTable = DataBaseExt.SelectQueryData(strSQL, paras, tmpConnectionTxt);
+
+            // ISNULL turns a year with no rows into 1.
+            return StrFun.atoi(tmpTable.Rows[0][0].ToString());
+        }
+        /// <summary>
         /// 取出下一個   繳納期數
         /// </summary>
         /// <param name="tmptsbYear">年度</param>

@@ -6,14 +6,16 @@ namespace gallaRel.Interface.AutoMapperProfile
 {
     public class cysalinPayProfile : Profile
     {
-        protected override void Configure()
+        public cysalinPayProfile()
         {
             // Maps are registered on the static Mapper, so they apply application-wide, in both
             // directions.
-            Mapper.CreateMap<cysalinPay, cysalinPayDTO>()
+            // Maps by member name in both directions; members without a same-named counterpart
+            // stay unmapped.
+            CreateMap<cysalinPay, cysalinPayDTO>()
                 ;
 
-            Mapper.CreateMap<cysalinPayDTO, cysalinPay>()
+            CreateMap<cysalinPayDTO, cysalinPay>()
                 ;
         }
     }
